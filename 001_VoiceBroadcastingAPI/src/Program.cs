@@ -73,9 +73,9 @@ namespace VoiceBroadcastingAPI
                     OleDbConnection con = new OleDbConnection();
                     try
                     {
-                        // CodeBase is a URI, so the "file:\\" prefix left after GetDirectoryName
-                        // is removed to get a plain directory path.
-                        string startupPath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Replace("file:\\", "");
+                        // CodeBase is a URI, so its local path is taken to get a plain directory
+                        // path.
+                        string startupPath = System.IO.Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 
                         // The database is expected in a Data folder beside the executable.
                         startupPath = System.IO.Path.Combine(startupPath, "Data", "DBMain.mdb");

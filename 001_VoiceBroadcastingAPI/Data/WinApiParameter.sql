@@ -1,0 +1,7 @@
+CREATE TABLE WinApiParameter (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    MobileNo TEXT,
+    SMS TEXT,
+    VoicePath TEXT,
+    TTS TEXT
+);
