@@ -97,6 +97,7 @@ namespace VelneTix
             this.lbl_web.Size = new System.Drawing.Size(165, 14);
             this.lbl_web.TabIndex = 1;
             this.lbl_web.Text = "Web : www.RaldaDex.example";
+            this.lbl_web.Click += new System.EventHandler(this.toolStripLabel2_Click);
             // 
             // lbl_productby
             // 
@@ -107,6 +108,7 @@ namespace VelneTix
             this.lbl_productby.Size = new System.Drawing.Size(260, 14);
             this.lbl_productby.TabIndex = 0;
             this.lbl_productby.Text = "Product By : Daldevel Software Technology   |   ";
+            this.lbl_productby.Click += new System.EventHandler(this.toolStripLabel1_Click);
             // 
             // Form1
             // 

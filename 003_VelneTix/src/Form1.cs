@@ -43,10 +43,11 @@ namespace VelneTix
             {
                 if (g.InvokeRequired)
                 {
-                    // BeginInvoke does not wait, so the worker keeps adding rows to the same table
-                    // while the grid may still be reading it.
+                    // BeginInvoke does not wait and the worker keeps adding rows to the table, so
+                    // the grid is given a copy taken here.
+                    DataTable copy = dt.Copy();
                     g.BeginInvoke((MethodInvoker)delegate {
-                        g.DataSource = dt;
+                        g.DataSource = copy;
                         g.Refresh();
 
                     });
