@@ -12,6 +12,7 @@ using System.Runtime.Serialization.Json;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using ExcelDataReader;
 using VoiceBroadcastingBulkCall.Properties;
 using VoiceBroadcastingBulkCall.LoginCheckModelOnline;
 
@@ -171,6 +172,24 @@ namespace VoiceBroadcastingBulkCall
 
         private void btn_importtxt_Click(object sender, EventArgs e)
         {
+            using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Text Files|*.txt" })
+            {
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    ImportTextFile(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Each line of the file becomes a row of a one-column table.
+        /// </summary>
+        private void ImportTextFile(string path)
+        {
+            DataSet dsSet = new DataSet();
+            DataTable dt = dsSet.Tables.Add();
+            dt.Columns.Add("Number");
+            foreach (string line in File.ReadAllLines(path))
+                dt.Rows.Add(line);
+            fillDataFromTextFile2(dsSet, "Number");
         }
 
         private void fillDataFromTextFile2(DataSet dsSet, string column)
@@ -207,10 +226,60 @@ namespace VoiceBroadcastingBulkCall
 
         private void btn_importExcel_Click(object sender, EventArgs e)
         {
+            using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Excel Files|*.xls;*.xlsx" })
+            {
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    ImportExcelFile(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// The rows of the first sheet; the numbers are taken from its first column.
+        /// </summary>
+        private void ImportExcelFile(string path)
+        {
+            DataSet dsSet = new DataSet();
+            DataTable dt = dsSet.Tables.Add();
+            using (Stream stream = File.Open(path, FileMode.Open, FileAccess.Read))
+            using (IExcelDataReader reader = ExcelReaderFactory.CreateReader(stream))
+            {
+                for (int i = 0; i < reader.FieldCount; i++)
+                    dt.Columns.Add();
+                while (reader.Read())
+                {
+                    DataRow row = dt.NewRow();
+                    for (int i = 0; i < reader.FieldCount; i++)
+                        row[i] = reader.GetValue(i);
+                    dt.Rows.Add(row);
+                }
+            }
+            if (dt.Columns.Count > 0)
+                fillDataFromTextFile2(dsSet, dt.Columns[0].ColumnName);
         }
 
         private void btn_importcontact_Click(object sender, EventArgs e)
         {
+            using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Contact Book (vCard)|*.vcf" })
+            {
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    ImportContactBook(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Each TEL value of the vCard file becomes a row of a one-column table.
+        /// </summary>
+        private void ImportContactBook(string path)
+        {
+            DataTable dtSet = new DataTable();
+            dtSet.Columns.Add("Number");
+            foreach (string line in File.ReadAllLines(path))
+            {
+                int colon = line.IndexOf(':');
+                if (colon > 0 && line.Substring(0, colon).ToUpper().StartsWith("TEL"))
+                    dtSet.Rows.Add(line.Substring(colon + 1));
+            }
+            fillDataFromContactBook(dtSet, "Number");
         }
 
         private void fillDataFromContactBook(DataTable dtSet, string column)
@@ -347,7 +416,7 @@ namespace VoiceBroadcastingBulkCall
                     }
                 }
             }
-            lbl_CountNumber.Text = "Total Count : " + (richTextBox_ContactNo.Lines.Count() - Count_Problem).ToString();
+            lbl_CountNumber.Text = "Total Count : " + (richTextBox_ContactNo.Lines.Count() - (isRemoveProblemeticNumber ? 0 : Count_Problem)).ToString();
 
             // show meages box if contain problematic nuber Remove or Ignore them all
             if (!isRemoveProblemeticNumber)
@@ -467,6 +536,31 @@ namespace VoiceBroadcastingBulkCall
                 url = url + schedule;
 
             }
+
+            try
+            {
+                WebRequest myReq = WebRequest.Create(url);
+                myReq.Timeout = 120000;
+                string jsonString;
+                using (WebResponse response = myReq.GetResponse())
+                using (StreamReader streamReader = new StreamReader(response.GetResponseStream()))
+                    jsonString = streamReader.ReadToEnd();
+                jsonString = jsonString.Replace("campaign-id", "CampaignId").Replace("error-code", "ErrorCode").Replace("error-message", "ErrorMessage");
+                CampaignCreated created;
+                using (Stream s = GenerateStreamFromString(jsonString))
+                {
+                    var serializer = new DataContractJsonSerializer(typeof(CampaignCreated));
+                    created = (CampaignCreated)serializer.ReadObject(s);
+                }
+                if (string.IsNullOrEmpty(created.ErrorCode))
+                    XtraMessageBox.Show("Campaign Created, Campaign ID : " + created.CampaignId);
+                else
+                    XtraMessageBox.Show("Campaign Not Created : " + created.ErrorMessage);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show("Campaign Not Created : " + ex.Message);
+            }
         }
 
         #endregion
@@ -515,6 +609,13 @@ namespace VoiceBroadcastingBulkCall
             public int billingid { get; set; }
             public string balance { get; set; }
             public int validity { get; set; }
+        }
+
+        public class CampaignCreated
+        {
+            public string CampaignId { get; set; }
+            public string ErrorCode { get; set; }
+            public string ErrorMessage { get; set; }
         }
 
         public static Stream GenerateStreamFromString(string s)

@@ -30,14 +30,21 @@ namespace VoiceBroadcastingSuite.Tests
             Call(target, handler, target, EventArgs.Empty);
         }
 
-        /// <summary>Pumps events until done(boxes) holds; returns the texts of the boxes closed.</summary>
-        public static List<string> PumpUntil(Func<List<string>, bool> done)
+        /// <summary>
+        /// Runs the action, then pumps events until done(boxes) holds (at once when not given);
+        /// returns the texts of the message boxes closed meanwhile.
+        /// </summary>
+        public static List<string> Run(Action action, Func<List<string>, bool> done = null)
         {
             var boxes = new List<string>();
-            var timer = new Timer { Interval = 100 };
+            var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                List<Form> open;
+                // A worker thread may open a form meanwhile: the next tick looks again.
+                try { open = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList(); }
+                catch (InvalidOperationException) { return; }
+                foreach (Form f in open)
                 {
                     // Mono's message box keeps its text in this field.
                     boxes.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
@@ -45,14 +52,15 @@ namespace VoiceBroadcastingSuite.Tests
                 }
             };
             timer.Start();
+            action();
             var watch = Stopwatch.StartNew();
-            while (!done(boxes) && watch.Elapsed < TimeSpan.FromMinutes(2))
+            while (done != null && !done(boxes) && watch.Elapsed < TimeSpan.FromMinutes(2))
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
             timer.Dispose();
-            Xunit.Assert.True(done(boxes), "the form did not finish in time; boxes: " + string.Join(" | ", boxes));
+            Xunit.Assert.True(done == null || done(boxes), "the form did not finish in time; boxes: " + string.Join(" | ", boxes));
             return boxes;
         }
     }

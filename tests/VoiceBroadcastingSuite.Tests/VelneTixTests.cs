@@ -56,8 +56,7 @@ namespace VoiceBroadcastingSuite.Tests
             using (var form = new Form1())
             {
                 form.Show();
-                Forms.Click(form, "btn_start_Click");
-                result = Forms.PumpUntil(boxes => boxes.Count > 0).Single();
+                result = Forms.Run(() => Forms.Click(form, "btn_start_Click"), boxes => boxes.Count > 0).Single();
                 var log = (DataTable)Forms.Get(form, "dt_log");
                 return log.Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]).ToArray();
             }
