@@ -8,7 +8,7 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
 
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { None, DateTime }
 
     public class ToolTipItem
     {

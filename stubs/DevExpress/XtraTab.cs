@@ -61,7 +61,6 @@ namespace DevExpress.XtraTab
         public int SelectedTabPageIndex
         {
             get { return SelectedIndex; }
-            set { SelectedIndex = value; }
         }
 
         public void BeginInit() { }
