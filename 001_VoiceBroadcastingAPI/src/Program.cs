@@ -23,17 +23,17 @@ namespace VoiceBroadcastingAPI
             a_args = s_args.Split(new string[] { "Parameter:" }, StringSplitOptions.None);
              
            
-            // The first segment containing the key wins, and matching is case-sensitive. A missing
-            // key yields an empty string, not null.
-            MobileNo = Array.Find(a_args, p => p.Contains("MobileNo"));
+            // The first segment starting with the key and its colon wins, so a key named inside
+            // another value is not taken; matching is case-sensitive. A missing key yields an
+            // empty string, not null.
+            MobileNo = Array.Find(a_args, p => p.StartsWith("MobileNo:"));
             MobileNo = MobileNo != null && MobileNo != "" ? MobileNo.Replace("MobileNo:", "").Trim() : "";
             
-            SMS = Array.Find(a_args, p => p.Contains("SMS"));
+            SMS = Array.Find(a_args, p => p.StartsWith("SMS:"));
             SMS = SMS != null && SMS != "" ? SMS.Replace("SMS:", "").Trim() : "";
-            Voicepath = Array.Find(a_args, p => p.Contains("Voicepath"));
+            Voicepath = Array.Find(a_args, p => p.StartsWith("Voicepath:"));
             Voicepath = Voicepath != null && Voicepath != "" ? Voicepath.Replace("Voicepath:", "").Trim() : "";
-            // Unlike the other keys, this one is searched with its colon included.
-            TTS = Array.Find(a_args, p => p.Contains("TTS:"));
+            TTS = Array.Find(a_args, p => p.StartsWith("TTS:"));
             TTS = TTS != null && TTS != "" ? TTS.Replace("TTS:", "").Trim() : "";
             
 
