@@ -80,14 +80,14 @@ namespace VelneTix
                 // parent exists; a subkey deleted between enumeration and open would give null and
                 // make GetValue throw.
                 foreach (RegistryKey subkey in key.GetSubKeyNames().Select(subKeyName => key.OpenSubKey(subKeyName)))
+                using (subkey)
                 {
                     displayName = subkey.GetValue("DisplayName") as string;
                     // Matching is a case-sensitive substring test on DisplayName, so "Bonjour"
                     // also matches any entry whose name contains that word.
                     if (displayName != null && displayName.Contains(c_name))
                     {
-                        // Returning from inside the loop skips key.Close, leaving the key open
-                        // until it is collected.
+                        key.Close();
                         return true;
                     }
                 }
@@ -100,10 +100,12 @@ namespace VelneTix
             if (key != null)
             {
                 foreach (RegistryKey subkey in key.GetSubKeyNames().Select(subKeyName => key.OpenSubKey(subKeyName)))
+                using (subkey)
                 {
                     displayName = subkey.GetValue("DisplayName") as string;
                     if (displayName != null && displayName.Contains(c_name))
                     {
+                        key.Close();
                         return true;
                     }
                 }
@@ -420,7 +422,7 @@ namespace VelneTix
                     gridbind();
 
                     Thread.Sleep(1000);
-                    dt_log.Rows.Add(new object[] { "Serial Port", "OK" });
+                    dt_log.Rows.Add(new object[] { "Serial Port", System.IO.Ports.SerialPort.GetPortNames().Length > 0 ? "OK" : "NO" });
                     gridbind();
                     Thread.Sleep(1000);
                     // COM1 is removed from the list, so a system whose only port is COM1 is
@@ -469,15 +471,21 @@ namespace VelneTix
 				// Cleans the Programme folder under the current working directory after every run:
 				// all files except .zip archives and every subfolder are deleted, so only the
 				// archives are kept for the next run.
+				try
+				{
 				DirectoryInfo FileDir=new DirectoryInfo(Path.Combine(Directory.GetCurrentDirectory(), "Programme"));
 				FileInfo[] FileInfos= FileDir.GetFiles();
-				// Deletion runs in parallel; a file still locked makes the whole step throw, and
-				// the catch below then also skips the result message.
+				// Deletion runs in parallel; a missing folder or a file still locked stops the
+				// clean-up only, so the grid and the result message below still follow.
 				FileInfos.AsParallel().Where(f=>f.Extension != ".zip").ForAll(f=>f.Delete());
 				
 				
 				DirectoryInfo[] DirInfos =FileDir.GetDirectories();
 				DirInfos.AsParallel().ForAll(f=>f.Delete(true));
+				}
+				catch
+				{
+				}
 
                 gridbind();
                 // Sorting is turned off on every column so the rows stay in the order the checks

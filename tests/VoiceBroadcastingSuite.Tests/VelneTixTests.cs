@@ -76,7 +76,7 @@ namespace VoiceBroadcastingSuite.Tests
             Assert.Equal(new[]
             {
                 "RaldaDex Close/OK", "System/OK", ".Net Framework 4.0/OK", ".Net Framework 4.5/OK", "Speech Platform SDK/OK", "Speech Platform/OK",
-                "Language en-IN/OK", "Bonjour/OK", "Microsoft C++/OK", "Device Driver/OK", "Serial Port/OK", "Port/" + (ports.Count > 0 ? "OK" : "NO")
+                "Language en-IN/OK", "Bonjour/OK", "Microsoft C++/OK", "Device Driver/OK", "Serial Port/" + (System.IO.Ports.SerialPort.GetPortNames().Any() ? "OK" : "NO"), "Port/" + (ports.Count > 0 ? "OK" : "NO")
             }, rows);
             Assert.Equal(ports.Count > 0 ? "Troubleshoot Success." : "Troubleshoot Fail.", result);
             Assert.Equal(Installers.Select(i => Path.GetFileNameWithoutExtension(i) + ".zip").OrderBy(n => n),
