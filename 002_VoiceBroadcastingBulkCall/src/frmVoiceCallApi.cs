@@ -113,9 +113,9 @@ namespace VoiceBroadcastingBulkCall
                     cmbAudioList.ValueMember = "OurSoundId";
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                XtraMessageBox.Show("Audio List Not Loaded : " + ex.Message);
             }
         }
 
@@ -129,13 +129,11 @@ namespace VoiceBroadcastingBulkCall
 
                 WebRequest myReq = WebRequest.Create(url);
                 myReq.Timeout = 120000;
-                HttpWebResponse httpWebResponse = (HttpWebResponse)myReq.GetResponse();
-                Stream stream = httpWebResponse.GetResponseStream();
-                StreamReader streamReader = new StreamReader(stream);
-                string jsonString = streamReader.ReadToEnd();
-                httpWebResponse.Close();
-                stream.Close();
-                streamReader.Close();
+                string jsonString;
+                using (HttpWebResponse httpWebResponse = (HttpWebResponse)myReq.GetResponse())
+                using (Stream stream = httpWebResponse.GetResponseStream())
+                using (StreamReader streamReader = new StreamReader(stream))
+                    jsonString = streamReader.ReadToEnd();
                 jsonString = jsonString.Replace("billing-id", "billingid");
                 Credit[] arrayData;
                 using (Stream s = GenerateStreamFromString(jsonString))
@@ -337,7 +335,7 @@ namespace VoiceBroadcastingBulkCall
             else { isRemoveProblemeticNumber = false; }
             this.richTextBox_ContactNo.SelectAll();
             this.richTextBox_ContactNo.SelectionBackColor = Color.White;
-            dt_Blacklist = new DataTable();
+            dt_Blacklist = new LoginCheckModelOnline.LoginCheckModel().GetBlackList(ClientId);
             int Count_Problem = 0; int Count_Black = 0; int i; int j;
             richTextBox_ContactNo.Lines = richTextBox_ContactNo.Lines.Distinct().ToArray();
             // Check Is Values Are not Proper                    
@@ -528,7 +526,7 @@ namespace VoiceBroadcastingBulkCall
             }
 
             string numbersConcat = string.Join(",", richTextBox_ContactNo.Lines);
-            string url = "http://smsalertbox.com/api/3/create-campaign.php?uid=" + Uid + "&pin=" + pin + "&number=" + numbersConcat + "&our-sound-id=" + our_sound_id + "&campaign-name=" + txt_campaign.Text + "&route=" + BroadcastRoute + "&billing=4&output=json";
+            string url = "http://smsalertbox.com/api/3/create-campaign.php?uid=" + Uid + "&pin=" + pin + "&number=" + Uri.EscapeDataString(numbersConcat) + "&our-sound-id=" + our_sound_id + "&campaign-name=" + Uri.EscapeDataString(txt_campaign.Text) + "&route=" + BroadcastRoute + "&billing=4&output=json";
 
             if (chk_broadcastLater.Checked)
             {
@@ -687,13 +685,11 @@ namespace VoiceBroadcastingBulkCall
 
                 WebRequest myReq = WebRequest.Create(url);
                 myReq.Timeout = 120000;
-                HttpWebResponse httpWebResponse = (HttpWebResponse)myReq.GetResponse();
-                Stream stream = httpWebResponse.GetResponseStream();
-                StreamReader streamReader = new StreamReader(stream);
-                string jsonString = streamReader.ReadToEnd();
-                httpWebResponse.Close();
-                stream.Close();
-                streamReader.Close();
+                string jsonString;
+                using (HttpWebResponse httpWebResponse = (HttpWebResponse)myReq.GetResponse())
+                using (Stream stream = httpWebResponse.GetResponseStream())
+                using (StreamReader streamReader = new StreamReader(stream))
+                    jsonString = streamReader.ReadToEnd();
                 jsonString = jsonString.Replace("our-sound-id", "OurSoundId").Replace("error-code", "ErrorCode").
                     Replace("error-message", "ErrorMessage");
                 jsonString = jsonString.Remove(0, jsonString.IndexOf("["));

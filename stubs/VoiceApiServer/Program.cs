@@ -1,6 +1,7 @@
-// Stand-in for the online voice API (api/3/*.php) and the suite's account service (GetSoundData),
-// which can't be had here: one small HTTP server whose starting state comes from voice-api.json
-// beside it and lives in memory. It accepts any Host, so a client reaches it through http_proxy.
+// Stand-in for the online voice API (api/3/*.php) and the suite's account service (GetSoundData,
+// GetBlackList, UploadSound), which can't be had here: one small HTTP server whose starting state
+// comes from voice-api.json beside it and lives in memory. It accepts any Host, so a client
+// reaches it through http_proxy.
 //   mono VoiceApiServer.exe [port]      (port 8090 unless given)
 using System;
 using System.Collections.Generic;
@@ -47,6 +48,13 @@ namespace VoiceApiServer
     }
 
     [DataContract]
+    public class BlackListed
+    {
+        [DataMember] public string ClientId;
+        [DataMember] public string Phone_Number;
+    }
+
+    [DataContract]
     public class Campaign
     {
         [DataMember(Name = "campaign-id")] public string CampaignId;
@@ -73,6 +81,7 @@ namespace VoiceApiServer
         [DataMember(Name = "credits")] public List<Credit> Credits;
         [DataMember(Name = "sounds")] public List<Sound> Sounds;
         [DataMember(Name = "audio")] public List<Audio> Audio;
+        [DataMember(Name = "blacklist")] public List<BlackListed> BlackList;
         [DataMember(Name = "campaigns")] public List<Campaign> Campaigns;
     }
 
@@ -130,6 +139,8 @@ namespace VoiceApiServer
             string name = request.Url.AbsolutePath.Split('/').Last();
             if (name == "GetSoundData")
                 return State.Audio.Where(a => a.ClientId == q["ClientId"]).ToArray();
+            if (name == "GetBlackList")
+                return State.BlackList.Where(b => b.ClientId == q["ClientId"]).Select(b => b.Phone_Number).ToArray();
             if (name == "UploadSound")
                 return UploadSound(q, request.InputStream);
             if (q["uid"] != State.Uid || q["pin"] != State.Pin)

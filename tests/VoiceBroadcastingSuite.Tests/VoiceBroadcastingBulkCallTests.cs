@@ -137,18 +137,20 @@ namespace VoiceBroadcastingSuite.Tests
         }
 
         [Fact]
-        public void NextOnImportRemovesProblematicNumbersTakesRetriesAndMovesOn()
+        public void NextOnImportRemovesProblematicAndBlackListedNumbersTakesRetriesAndMovesOn()
         {
             Choose(form, "Diwali Offer");
             Click(form, "btn_next2_Click");
             var box = Control<RichTextBox>(form, "richTextBox_ContactNo");
-            box.Text = "9876543210\n12345\n+919876543210\n+91987";
+            // 9000000001 is on the client's black list as +919000000001.
+            box.Text = "9876543210\n12345\n+919876543210\n9000000001\n9876543211\n+91987";
             Control<CheckBox>(form, "chk_ProblemeticVoice").Checked = true;
             Control<DevExpress.XtraEditors.ComboBoxEdit>(form, "cmb_Retry").EditValue = "3";
 
-            Assert.Equal(new[] { "Found 2 Problemetic Contact, And We Deleted it." }, Click(form, "btn_next1_Click"));
+            Assert.Equal(new[] { "Found 2 Problemetic Contact, We Deleted it.\n\r\n\rAnd Yes,\n\rFound 1 Conatact that are in Black List And we Deleted it.\n\r\n\r" +
+                "To Manage Black List Goto Black List Section." }, Click(form, "btn_next1_Click"));
 
-            Assert.Equal(new[] { "9876543210", "+919876543210" }, box.Lines.Where(l => l != ""));
+            Assert.Equal(new[] { "9876543210", "+919876543210", "9876543211" }, box.Lines.Where(l => l != ""));
             Assert.Equal("Total Count : " + box.Lines.Length, Text(form, "lbl_CountNumber"));
             Assert.Equal(3, form.NumberOfRetry);
             Assert.Equal("tab3", Page(form).Name);
@@ -191,7 +193,7 @@ namespace VoiceBroadcastingSuite.Tests
 
             Campaign campaign = api.State.Campaigns.Single();
             Assert.Equal("Diwali Sale", campaign.CampaignName);
-            Assert.Equal(new[] { "9876543210", "919812345678" }, campaign.Numbers);
+            Assert.Equal(new[] { "9876543210", "+919812345678" }, campaign.Numbers);
             Assert.Equal("101", campaign.OurSoundId);
             Assert.Equal("1", campaign.Route);
             Assert.Null(campaign.CampaignStart);
